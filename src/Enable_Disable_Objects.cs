@@ -10,7 +10,7 @@ public class Enable_Disable_Objects : MonoBehaviour {
         // Keeps the device screen awake for the whole scene.
         Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
-        // Objects are enabled 0.2 seconds after Start, not in Start itself.
+        // Objects are enabled and disabled 0.2 seconds after Start, not in Start itself.
         Invoke("Set_Now", 0.2f);
 
     }
@@ -20,6 +20,11 @@ public class Enable_Disable_Objects : MonoBehaviour {
         for (int I = 0; I < Objects_Enable.Count; I++)
         {
             Objects_Enable[I].SetActive(true);
+        }
+
+        for (int I = 0; I < Objects_Disable.Count; I++)
+        {
+            Objects_Disable[I].SetActive(false);
         }
 
     }
