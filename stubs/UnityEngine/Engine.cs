@@ -46,8 +46,7 @@ namespace UnityEngine
         {
             if (!target.activeInHierarchy || !other.gameObject.activeInHierarchy)
                 return false;
-            foreach (MonoBehaviour m in target.components.OfType<MonoBehaviour>().ToList())
-                m.Message(enter ? "OnTriggerEnter" : "OnTriggerExit", other);
+            target.Broadcast(enter ? "OnTriggerEnter" : "OnTriggerExit", other);
             return true;
         }
 
@@ -64,7 +63,7 @@ namespace UnityEngine
             Time.deltaTime = Step * Time.timeScale;
             Time.time += Time.deltaTime;
             (down, pressed) = (pressed, down);
-            List<MonoBehaviour> live = objects.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
+            List<MonoBehaviour> live = Behaviours();
             foreach (MonoBehaviour m in live.Where(m => !m.started && Runs(m)))
             {
                 m.started = true;
@@ -90,6 +89,8 @@ namespace UnityEngine
             if (pending != null && pending.allowSceneActivation)
                 Load(pending.level);
         }
+
+        static List<MonoBehaviour> Behaviours() => objects.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
 
         static bool Runs(MonoBehaviour m) => m.alive && m.enabled && m.gameObject.activeInHierarchy;
 
@@ -117,7 +118,7 @@ namespace UnityEngine
                 Object.Destroy(g);
             Application.loadedLevel = index;
             build();
-            foreach (MonoBehaviour m in objects.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList())
+            foreach (MonoBehaviour m in Behaviours())
                 if (m.alive && m.gameObject.activeInHierarchy)
                     m.Message("OnLevelWasLoaded", index);
         }

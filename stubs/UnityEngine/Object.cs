@@ -117,11 +117,17 @@ namespace UnityEngine
 
         void Send(string methodName, params object[] args)
         {
+            if (!Broadcast(methodName, args))
+                Debug.Log("SendMessage " + methodName + " has no receiver on " + name);
+        }
+
+        // Sends a message to every script on this object; returns whether one of them has it.
+        internal bool Broadcast(string methodName, params object[] args)
+        {
             bool received = false;
             foreach (MonoBehaviour m in components.OfType<MonoBehaviour>().ToList())
                 received |= m.Message(methodName, args);
-            if (!received)
-                Debug.Log("SendMessage " + methodName + " has no receiver on " + name);
+            return received;
         }
     }
 
