@@ -35,6 +35,8 @@ public class BtnSwitchControls : MonoBehaviour {
 			// out beside the car.
 			character.transform.position = car.transform.FindChild("carDoor").transform.position;
 			character.transform.rotation = car.transform.FindChild("carDoor").transform.rotation;
+			// A pending switchLateCar must not hand the camera back to the car.
+			StopAllCoroutines();
 			StartCoroutine(switchLateCharacter());
 			btnCharacter.gameObject.SetActive(false);
 			btnCar.gameObject.SetActive(true);

@@ -26,8 +26,9 @@ public class Civilians_Health : MonoBehaviour {
 
             Health_Bar.localScale = new Vector3(Health * 0.01f, 1, 1);
 
-            if (Health <= 0)
+            if (Health <= 0 && Counted == false)
             {
+                Counted = true;
 
                 // Gun kills go to the mission-3 counter, and the civilian is hidden 0.1 seconds
                 // later.

@@ -24,6 +24,9 @@ public class Civilians_Kill_Count : MonoBehaviour {
     public void One_Civilian_Killed()
     {
 
+        // Kills after the count has reached zero change nothing: the reward is paid once.
+        if (Civilians_To_Kill <= 0) return;
+
         // The count is clamped at zero.
         if (Civilians_To_Kill > 0)
         {

@@ -49,6 +49,8 @@ public class DrivingTests : Play
         Assert.Equal(new Vector3(10, 0, 20), Find("Scene_Car_1").transform.position);
         Assert.False(Shown("Scene_Car_2"));
         Assert.Equal(new Vector3(-15, 0, 5), car.position);
+        Do("click Controls btnSwitchPressState 1", "wait 0.6");
+        AssertCamera(false);
     }
 
     [Fact]

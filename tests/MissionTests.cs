@@ -111,18 +111,20 @@ public class MissionTests : Play
     }
 
     [Fact]
-    public void Two_shots_kill_a_civilian_who_hides_and_the_mission_3_count_pays_at_zero()
+    public void Two_shots_kill_a_civilian_who_hides_and_the_mission_3_count_pays_once_at_zero()
     {
         GamePlay();
         Do("shoot Civilian_1");
         Assert.True(Shown("Civilian_1"));
-        Do("shoot Civilian_1");
+        Do("shoot Civilian_1", "shoot Civilian_1");
         Assert.Equal("Civilians to Kill : 1", Text("Civilians_Gun_Count"));
         Assert.Equal("Civilians to Kill : 2", Text("Civilians_Car_Count"));
         Assert.True(Shown("Civilian_1"));
         Do("wait 0.15");
         Assert.False(Shown("Civilian_1"));
         Do("shoot Civilian_2", "shoot Civilian_2");
+        AssertCompleted(200);
+        Do("shoot Civilian_3", "shoot Civilian_3");
         AssertCompleted(200);
     }
 

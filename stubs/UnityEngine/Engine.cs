@@ -97,8 +97,8 @@ namespace UnityEngine
         internal static void Schedule(MonoBehaviour owner, string method, IEnumerator routine, float delay, float repeat) =>
             schedule.Add(new Scheduled { owner = owner, method = method, routine = routine, due = Time.time + delay, repeat = repeat, frame = frame });
 
-        internal static void Cancel(MonoBehaviour owner, string method) =>
-            schedule.RemoveAll(s => s.owner == owner && s.routine == null && (method == null || s.method == method));
+        internal static void Cancel(MonoBehaviour owner, string method, bool routines = false) =>
+            schedule.RemoveAll(s => s.owner == owner && (s.routine != null) == routines && (method == null || s.method == method));
 
         // Runs a coroutine to its next yield; WaitForSeconds waits in scaled time, anything else a frame.
         internal static void Resume(MonoBehaviour owner, IEnumerator routine)

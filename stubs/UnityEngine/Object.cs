@@ -169,6 +169,8 @@ namespace UnityEngine
 
         public void StartCoroutine(IEnumerator routine) => Engine.Resume(this, routine);
 
+        public void StopAllCoroutines() => Engine.Cancel(this, null, true);
+
         // Calls a message by name, private or not, as the engine does; an exception is logged and
         // play goes on. Returns whether this script has the method.
         internal bool Message(string method, params object[] args)
