@@ -4,11 +4,11 @@ using System.Collections;
 public class LoadingScene : MonoBehaviour {
 	float delay = 0;
 	AsyncOperation async = null;
-	int dh;
+	int ticks;
 	void Start () {
 		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		Time.timeScale = 1;
-		dh = 0;
+		ticks = 0;
 		async = Application.LoadLevelAsync("GamePlay");
 		// Hold activation: 10 one-second ticks then 2 more seconds, so at least 12 seconds.
 		async.allowSceneActivation = false;
@@ -18,15 +18,15 @@ public class LoadingScene : MonoBehaviour {
 	}
 
 	void LoadingText () {
-		dh++;
-		Debug.Log (dh);
-		if(dh == 10){
-			StartCoroutine (ch());
+		ticks++;
+		Debug.Log (ticks);
+		if(ticks == 10){
+			StartCoroutine (activateScene());
 			CancelInvoke("LoadingText");
 		}
 
 	}
-	IEnumerator ch(){
+	IEnumerator activateScene(){
 		yield return new WaitForSeconds(2);
 
 		async.allowSceneActivation = true;
