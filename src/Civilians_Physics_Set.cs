@@ -14,9 +14,7 @@ public class Civilians_Physics_Set : MonoBehaviour {
 
     void Apply_Now()
     {
-        int Len = Civilians.Count;
-
-        for (int I = 0; I < Len; I++)
+        for (int I = 0; I < Civilians.Count; I++)
         {
 
             // Kinematic trigger bodies without gravity, so Civilians_Health gets car trigger

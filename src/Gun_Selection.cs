@@ -34,18 +34,14 @@ public class Gun_Selection : MonoBehaviour {
 
         // Only guns 1 and 2 read a saved bought flag. Any other gun's status comes from the
         // Inspector list.
-        int B1 = PlayerPrefs.GetInt("baught_1", 0);
-
-        if (B1 == 1)
+        if (PlayerPrefs.GetInt("baught_1", 0) == 1)
         {
 
             IsBought[1] = true;
 
         }
 
-        int B2 = PlayerPrefs.GetInt("baught_2", 0);
-
-        if (B2 == 1)
+        if (PlayerPrefs.GetInt("baught_2", 0) == 1)
         {
 
             IsBought[2] = true;

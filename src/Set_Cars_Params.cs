@@ -8,9 +8,7 @@ public class Set_Cars_Params : MonoBehaviour {
 	void Start () 
     {
 	        
-        int Len = Cars.Count;
-
-        for (int I = 0; I < Len; I++)
+        for (int I = 0; I < Cars.Count; I++)
         {
             // Every listed car reports its destruction to this object's Check_Car_Destruction.
             Cars[I].GetComponent<Car_Health>().CCD = GetComponent<Check_Car_Destruction>();
